@@ -35,15 +35,15 @@ class Polynomials
         // The label row is one longer than the larger degree so it covers x^0.
         if (first > second)
         {
-            PrintCoefficients(first + 1);
+            PrintPowers(first + 1);
         }
         else
         {
-            PrintCoefficients(second + 1);
+            PrintPowers(second + 1);
         }
         Console.WriteLine();
     }
-    static void PrintCoefficients(int biggestPower)
+    static void PrintPowers(int biggestPower)
     {
         for (int i = biggestPower - 1; i >= 0; i--)
         {
